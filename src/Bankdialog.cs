@@ -104,10 +104,10 @@ public class Bankdialog
 	{
 		System.Console.WriteLine("Bitte Ihren Zinssatz:");	
 		double a;
-		// Unparsable input yields 0.0, which the Zinssatz setter accepts, so a typing error sets
-		// the rate to zero and still reports success.
+		// Unparsable input yields -1, which the Zinssatz setter refuses, so a typing error keeps
+		// the rate and shows message 6.
 		try{a = System.Convert.ToDouble(System.Console.ReadLine());}
-		catch {a=0.0;}
+		catch {a=-1;}
 		return a;
 	}
 

@@ -143,28 +143,29 @@ public class BankTests
 		Xunit.Assert.Equal(5, liste.getKonto("2").Kontostand);
 	}
 
+	// Kontenliste_ArrayListe and Kontenliste_Hashtable: duplicate refused, delete regardless of balance, unknown number throws.
+	private static void pruefeListe(System.Func<string, Sparkonto> addKonto, System.Func<string, Sparkonto> getKonto, System.Action<string> delKonto)
+	{
+		addKonto("1").buchEinzahlung(5);
+		Xunit.Assert.Throws<System.ApplicationException>(() => addKonto("1"));
+		Xunit.Assert.Equal(5, getKonto("1").Kontostand);
+		delKonto("1");
+		Xunit.Assert.Throws<System.ApplicationException>(() => getKonto("1"));
+		Xunit.Assert.Throws<System.ApplicationException>(() => delKonto("1"));
+	}
+
 	[Xunit.Fact]
 	public void KontenlisteArrayListe()
 	{
 		Kontenliste_ArrayListe liste = new Kontenliste_ArrayListe();
-		liste.addKonto("1").buchEinzahlung(5);
-		Xunit.Assert.Throws<System.ApplicationException>(() => liste.addKonto("1"));
-		Xunit.Assert.Equal(5, liste.getKonto("1").Kontostand);
-		liste.delKonto("1");
-		Xunit.Assert.Throws<System.ApplicationException>(() => liste.getKonto("1"));
-		Xunit.Assert.Throws<System.ApplicationException>(() => liste.delKonto("1"));
+		pruefeListe(liste.addKonto, liste.getKonto, liste.delKonto);
 	}
 
 	[Xunit.Fact]
 	public void KontenlisteHashtable()
 	{
 		Kontenliste_Hashtable liste = new Kontenliste_Hashtable();
-		liste.addKonto("1").buchEinzahlung(5);
-		Xunit.Assert.Throws<System.ApplicationException>(() => liste.addKonto("1"));
-		Xunit.Assert.Equal(5, liste.getKonto("1").Kontostand);
-		liste.delKonto("1");
-		Xunit.Assert.Throws<System.ApplicationException>(() => liste.getKonto("1"));
-		Xunit.Assert.Throws<System.ApplicationException>(() => liste.delKonto("1"));
+		pruefeListe(liste.addKonto, liste.getKonto, liste.delKonto);
 	}
 
 	[Xunit.Fact]

@@ -2,25 +2,31 @@
 
 public class BankTests
 {
-	// Types the lines, then 0, into a new Bank in the folder ordner and returns what the dialog printed.
-	private static string sitzung(string ordner, params string[] zeilen)
+	// Types eingabe into the console, runs lauf under the invariant culture and returns what it printed.
+	private static string konsole(string eingabe, System.Action lauf)
 	{
 		System.IO.TextReader ein = System.Console.In;
 		System.IO.TextWriter aus = System.Console.Out;
-		string alt = System.IO.Directory.GetCurrentDirectory();
 		System.IO.StringWriter ausgabe = new System.IO.StringWriter();
 		System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-		System.IO.Directory.SetCurrentDirectory(ordner);
-		System.Console.SetIn(new System.IO.StringReader(string.Join("\n", zeilen) + "\n0\n"));
+		System.Console.SetIn(new System.IO.StringReader(eingabe));
 		System.Console.SetOut(ausgabe);
-		try { new Bank().steuereAblauf(); }
+		try { lauf(); }
 		finally
 		{
 			System.Console.SetIn(ein);
 			System.Console.SetOut(aus);
-			System.IO.Directory.SetCurrentDirectory(alt);
 		}
 		return ausgabe.ToString();
+	}
+
+	// Types the lines, then 0, into a new Bank in the folder ordner and returns what the dialog printed.
+	private static string sitzung(string ordner, params string[] zeilen)
+	{
+		string alt = System.IO.Directory.GetCurrentDirectory();
+		System.IO.Directory.SetCurrentDirectory(ordner);
+		try { return konsole(string.Join("\n", zeilen) + "\n0\n", () => new Bank().steuereAblauf()); }
+		finally { System.IO.Directory.SetCurrentDirectory(alt); }
 	}
 
 	private static string neuerOrdner()
@@ -171,14 +177,7 @@ public class BankTests
 	[Xunit.Fact]
 	public void StartMainAlt_Sparbuch()
 	{
-		System.IO.TextWriter aus = System.Console.Out;
-		System.IO.StringWriter ausgabe = new System.IO.StringWriter();
-		System.Globalization.CultureInfo.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-		System.Console.SetIn(new System.IO.StringReader(""));
-		System.Console.SetOut(ausgabe);
-		try { Start.Main_Alt(new string[0]); }
-		finally { System.Console.SetOut(aus); }
-		string a = ausgabe.ToString();
+		string a = konsole("", () => Start.Main_Alt(new string[0]));
 		foreach (string stand in new string[] { "2000", "2050", "3176.25", "3335.0625" })
 			Xunit.Assert.Contains("Der Konstostand: " + stand + "\n", a);
 		Xunit.Assert.Equal(1, a.Split("Doofi").Length - 1);

@@ -5,34 +5,34 @@ public class Sparkonto
 	/// Balance, rate in percent and account number; the balance can change only through the booking
 	/// methods.
 	/// </summary>
-	private double clsks;
-	private double clszs;
-	private string strkn;
+	private double kontostand;
+	private double zinssatz;
+	private string kontonummer;
 
 	public Sparkonto()
 	{
-		clsks = 0.0;
-		clszs = 0.0;
-		strkn = "";
+		kontostand = 0.0;
+		zinssatz = 0.0;
+		kontonummer = "";
 	}
 
 	public Sparkonto(double k) : this()
 	{
-		clsks = k;
-		clszs = 0.0;
-		strkn = "";
+		kontostand = k;
+		zinssatz = 0.0;
+		kontonummer = "";
 	}
 	
 	public Sparkonto(string kn, double ks, double zs)
 	{
-		clsks = ks;
-		clszs = zs;
-		strkn = kn;
+		kontostand = ks;
+		zinssatz = zs;
+		kontonummer = kn;
 	}
 
-	public Sparkonto(string strks) : this()
+	public Sparkonto(string kn) : this()
 	{
-		strkn = strks;
+		kontonummer = kn;
 	}
 
 	//getter und setter
@@ -41,7 +41,7 @@ public class Sparkonto
 	{	
 		get 
 		{ 
-			return strkn;
+			return kontonummer;
 		}
 	}
 
@@ -49,7 +49,7 @@ public class Sparkonto
 	{
 		get
 		{
-			return clsks;
+			return kontostand;
 		}
 	}
 
@@ -60,13 +60,13 @@ public class Sparkonto
 	{
 		get
 		{
-			return clszs;
+			return zinssatz;
 		}
 		set
 		{
 			if (value >= 0)
 			{
-				clszs = value;
+				zinssatz = value;
 			}
 			else
 			{
@@ -80,7 +80,7 @@ public class Sparkonto
 	{
 		if ( b > 0) 
 		{
-			clsks = clsks + b;
+			kontostand = kontostand + b;
 			return true;
 		}
 		else		
@@ -92,9 +92,9 @@ public class Sparkonto
 	{
 		// Rejects non-positive amounts and any amount that would make the balance negative, e.g.
 		// balance 100 allows at most 100.
-		if (b > 0 && (clsks - b) >= 0)
+		if (b > 0 && (kontostand - b) >= 0)
 		{
-			clsks = clsks - b;
+			kontostand = kontostand - b;
 			return true;
 		}
 		return false;
@@ -105,6 +105,6 @@ public class Sparkonto
 	{
 
 		// The rate is in percent: balance 2000 at 2.5 gains 50, giving 2050.
-		clsks = clsks + (clsks * clszs)/100;
+		kontostand = kontostand + (kontostand * zinssatz)/100;
 	}
 }

@@ -23,7 +23,7 @@ public class Bank
 	public void steuereAblauf()
 	{
 		int auswahl;
-		double betrag,dz;
+		double betrag;
 		
 		do 
 		{
@@ -80,8 +80,7 @@ public class Bank
 				case 7: 
 						//Zinssatz ändern
 						try {
-								dz = dialog.zeigeZDialog();
-								konto.Zinssatz = dz;
+								konto.Zinssatz = dialog.zeigeZDialog();
 								dialog.zeigeMeldung(5);
 						        }
 				        catch {dialog.zeigeMeldung(6);}	

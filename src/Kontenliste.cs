@@ -23,7 +23,7 @@ public class Kontenliste
 				kn = sr.ReadLine();
 				// Values are parsed with the current culture, so they must match the culture save
 				// used when writing them.
-				ks = System.Convert.ToDouble(sr.ReadLine()); // über den String muss mit System.Convertiert werden.
+				ks = System.Convert.ToDouble(sr.ReadLine()); // über den String muss mit System.Convert konvertiert werden.
 				zs = System.Convert.ToDouble(sr.ReadLine());
 				
 				//datenstruktur zurückladen
